@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
 
 namespace Tests
 {
@@ -13,15 +15,30 @@ namespace Tests
 	/// Nachrichtenschleife gibt jedes neu sichtbare Fenster einmal an die Aktion des Tests,
 	/// schließt jede Meldung und merkt sich ihren Text. Nach 30 Sekunden schließt er alles.
 	/// </summary>
-	internal sealed class Bediener : IDisposable
+	internal sealed class Bediener
 	{
 		private readonly System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = 100 };
 		private readonly HashSet<Form> Bedient = new HashSet<Form>();
 		private readonly DateTime Ende = DateTime.Now.AddSeconds(30);
 		public readonly List<string> Meldungen = new List<string>();
-		public bool Zeitueberschreitung;
+		private bool Zeitueberschreitung;
+		private Exception Fehler;
 
-		public Bediener(Action<Form> BeiFenster)
+		/// <summary>Führt das Programm aus, bis es endet, und bedient dabei seine Fenster.</summary>
+		public static Bediener Starten(Action Programm, Action<Form> BeiFenster)
+		{
+			Bediener Bediener = new Bediener(BeiFenster);
+			Programm();
+			Bediener.Timer.Dispose();
+			if (Bediener.Fehler != null)
+			{
+				ExceptionDispatchInfo.Capture(Bediener.Fehler).Throw();
+			}
+			Assert.False(Bediener.Zeitueberschreitung, "Das Programm hat nach 30 Sekunden nicht geendet.");
+			return Bediener;
+		}
+
+		private Bediener(Action<Form> BeiFenster)
 		{
 			Timer.Tick += delegate
 			{
@@ -40,16 +57,22 @@ namespace Tests
 					else if (Fenster.Visible && Bedient.Add(Fenster))
 					{
 						// Außerhalb des Ticks, damit der Timer auch Meldungen schließt, die die Aktion öffnet.
-						Fenster.BeginInvoke((MethodInvoker)delegate { BeiFenster(Fenster); });
+						Fenster.BeginInvoke((MethodInvoker)delegate
+						{
+							try
+							{
+								BeiFenster(Fenster);
+							}
+							catch (Exception e)
+							{
+								Fehler = Fehler ?? e;
+								Fenster.Close();
+							}
+						});
 					}
 				}
 			};
 			Timer.Start();
-		}
-
-		public void Dispose()
-		{
-			Timer.Dispose();
 		}
 
 		public static T Steuerelement<T>(Form Fenster, string Name) where T : Control

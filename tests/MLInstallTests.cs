@@ -9,11 +9,7 @@ namespace Tests
 	{
 		private static Bediener Starten(Action<Form> BeiFenster)
 		{
-			Bediener Bediener = new Bediener(BeiFenster);
-			typeof(ML_INSTALL.Form1).Assembly.EntryPoint.Invoke(null, null);
-			Bediener.Dispose();
-			Assert.False(Bediener.Zeitueberschreitung);
-			return Bediener;
+			return Bediener.Starten(() => typeof(ML_INSTALL.Form1).Assembly.EntryPoint.Invoke(null, null), BeiFenster);
 		}
 
 		private static void Klicken(Form Fenster, params string[] Knoepfe)

@@ -552,8 +552,6 @@ IF (select count(*) from $KONSTANTEN$ where Kennung = 'HOGAST' AND Nummer = 112)
 		
 		private void LinkLblHilfe_Click(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			// This uses the fixed ProgPath field, so text typed into TxtProgPath does not change
-			// which file opens.
 			System.Diagnostics.Process.Start("explorer.exe", ProgPath + "Liesmich.txt");
 		}
 
@@ -563,7 +561,7 @@ IF (select count(*) from $KONSTANTEN$ where Kennung = 'HOGAST' AND Nummer = 112)
 			// the same message.
 			if (e.KeyChar == 13)
 			{
-				string Programmdatenpfad = TxtProgPath.Text;
+				ProgPath = TxtProgPath.Text;
 				MessageBox.Show("Sie haben das Programmverzeichnis " + "\r\n" + TxtProgPath.Text + "\r\n" + "gewählt");
 			}
 		}
@@ -571,7 +569,7 @@ IF (select count(*) from $KONSTANTEN$ where Kennung = 'HOGAST' AND Nummer = 112)
 		
 		private void CmdPath_Click(object sender, System.EventArgs e)
 		{			
-			string Programmdatenpfad = TxtProgPath.Text;
+			ProgPath = TxtProgPath.Text;
 			MessageBox.Show("Sie haben das Programmverzeichnis " + "\r\n" + TxtProgPath.Text + "\r\n" + "gewählt");		
 		}	
 	}
