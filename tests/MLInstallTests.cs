@@ -74,13 +74,18 @@ namespace Tests
 			Starten(Fenster =>
 			{
 				Klicken(Fenster, "CmdDatabaseSetupEXE", "CmdMLSoftEXE");
+				Bediener.ExplorerAufrufe(Protokoll, 2);
+				TextBox TxtProgPath = Bediener.Steuerelement<TextBox>(Fenster, "TxtProgPath");
+				TxtProgPath.Text = "/opt/ML-SOFT/";
+				Bediener.Klicken(TxtProgPath);
+				Klicken(Fenster, "CmdDatabaseSetupEXE");
 				Fenster.Close();
 			});
-			string[] Aufrufe = Bediener.ExplorerAufrufe(Protokoll, 2);
-			Array.Sort(Aufrufe);
+			string[] Aufrufe = Bediener.ExplorerAufrufe(Protokoll, 3);
+			Array.Sort(Aufrufe, 0, 2);
 			// Mono zerlegt die Argumente von Process.Start nach den Regeln der Shell und verliert
 			// dabei die Backslashes von "C:\ML-SOFT\".
-			Assert.Equal(new[] { "C:ML-SOFTML-DatabaseSetup.exe", "C:ML-SOFTML-Soft.exe" }, Aufrufe);
+			Assert.Equal(new[] { "C:ML-SOFTML-DatabaseSetup.exe", "C:ML-SOFTML-Soft.exe", "/opt/ML-SOFT/ML-DatabaseSetup.exe" }, Aufrufe);
 		}
 
 		[Fact]

@@ -23,10 +23,12 @@ namespace ML_INSTALL {
         }
 
         /// <summary>
-        /// Runs on every click into the path box and only shows its current text.
+        /// Runs on every click into the path box, takes its current text as the program directory
+        /// and shows it.
         /// </summary>
         private void CmdProgPath_Click(object sender, EventArgs e)
         {
+            ProgPath = TxtProgPath.Text;
             MessageBox.Show("Sie haben das Programmverzeichnis " + System.Environment.NewLine + 
                 TxtProgPath.Text + System.Environment.NewLine + "gewählt" );
         }

@@ -94,6 +94,7 @@ namespace DORDATRA
 						// 99999 means no numbered company was found. A real company number must
 						// stay below it.
 						int FirmenNummer = 99999;
+						string CurFirmenPraefix = null;
 
 						foreach (DAL.Masterdaten.FirmaItemView Firma in MasterDaten.Firmen)
 						{
@@ -109,6 +110,7 @@ namespace DORDATRA
 									if(Nr < FirmenNummer)
 									{
 										FirmenNummer = Nr;
+										CurFirmenPraefix = Firma.TabellenPräfix;
 									}
 								}
 							}
@@ -122,8 +124,6 @@ namespace DORDATRA
 
 						if(FirmenNummer != 99999)
 						{
-							string CurFirmenPraefix = "Firma"+FirmenNummer.ToString();
-
 							foreach (DAL.Masterdaten.FirmaItemView Firma in MasterDaten.Firmen)
 							{
 								if(Firma.TabellenPräfix == CurFirmenPraefix)
