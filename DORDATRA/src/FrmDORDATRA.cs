@@ -557,9 +557,8 @@ IF (select count(*) from $KONSTANTEN$ where Kennung = 'HOGAST' AND Nummer = 112)
 
 		private void TxtProgPath_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// 13 is the carriage return sent by the Enter key. Enter and a click on the box show
-			// the same message.
-			if (e.KeyChar == 13)
+			// Enter and a click on the box show the same message.
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				ProgPath = TxtProgPath.Text;
 				MessageBox.Show("Sie haben das Programmverzeichnis " + "\r\n" + TxtProgPath.Text + "\r\n" + "gewählt");
