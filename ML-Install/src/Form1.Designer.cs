@@ -31,13 +31,13 @@ namespace ML_INSTALL
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.LblUeberschrift = new System.Windows.Forms.Label();
             this.LblEinleitungstext = new System.Windows.Forms.Label();
-            this.Lblnstallationsreihenfolge = new System.Windows.Forms.Label();
+            this.LblInstallationsreihenfolge = new System.Windows.Forms.Label();
             this.LblFrameWork = new System.Windows.Forms.Label();
             this.LblWindowsInstaller = new System.Windows.Forms.Label();
             this.LblMSSQLServer = new System.Windows.Forms.Label();
             this.LblMLInstallerMSI = new System.Windows.Forms.Label();
             this.CmdInstallerMSI = new System.Windows.Forms.Button();
-            this.LbLMLInstallationZIP = new System.Windows.Forms.Label();
+            this.LblMLInstallationZIP = new System.Windows.Forms.Label();
             this.CmdMLInstallationZip = new System.Windows.Forms.Button();
             this.LblDatabaseSetup = new System.Windows.Forms.Label();
             this.CmdDatabaseSetupEXE = new System.Windows.Forms.Button();
@@ -71,15 +71,15 @@ namespace ML_INSTALL
             this.LblEinleitungstext.TabIndex = 1;
             this.LblEinleitungstext.Text = resources.GetString("LblEinleitungstext.Text");
             // 
-            // Lblnstallationsreihenfolge
+            // LblInstallationsreihenfolge
             // 
-            this.Lblnstallationsreihenfolge.AutoSize = true;
-            this.Lblnstallationsreihenfolge.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Lblnstallationsreihenfolge.Location = new System.Drawing.Point(23, 126);
-            this.Lblnstallationsreihenfolge.Name = "Lblnstallationsreihenfolge";
-            this.Lblnstallationsreihenfolge.Size = new System.Drawing.Size(142, 13);
-            this.Lblnstallationsreihenfolge.TabIndex = 2;
-            this.Lblnstallationsreihenfolge.Text = "Installationsreihenfolge:";
+            this.LblInstallationsreihenfolge.AutoSize = true;
+            this.LblInstallationsreihenfolge.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LblInstallationsreihenfolge.Location = new System.Drawing.Point(23, 126);
+            this.LblInstallationsreihenfolge.Name = "LblInstallationsreihenfolge";
+            this.LblInstallationsreihenfolge.Size = new System.Drawing.Size(142, 13);
+            this.LblInstallationsreihenfolge.TabIndex = 2;
+            this.LblInstallationsreihenfolge.Text = "Installationsreihenfolge:";
             // 
             // LblFrameWork
             // 
@@ -136,15 +136,15 @@ namespace ML_INSTALL
             this.CmdInstallerMSI.UseVisualStyleBackColor = true;
             this.CmdInstallerMSI.Click += new System.EventHandler(this.CmdMLInstallerMSI_Click);
             // 
-            // LbLMLInstallationZIP
+            // LblMLInstallationZIP
             // 
-            this.LbLMLInstallationZIP.AutoSize = true;
-            this.LbLMLInstallationZIP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.LbLMLInstallationZIP.Location = new System.Drawing.Point(23, 291);
-            this.LbLMLInstallationZIP.Name = "LbLMLInstallationZIP";
-            this.LbLMLInstallationZIP.Size = new System.Drawing.Size(472, 26);
-            this.LbLMLInstallationZIP.TabIndex = 21;
-            this.LbLMLInstallationZIP.Text = "5. Installationsdateien herunterladen und in das gewählte Programmverzeichnis, z" +
+            this.LblMLInstallationZIP.AutoSize = true;
+            this.LblMLInstallationZIP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.LblMLInstallationZIP.Location = new System.Drawing.Point(23, 291);
+            this.LblMLInstallationZIP.Name = "LblMLInstallationZIP";
+            this.LblMLInstallationZIP.Size = new System.Drawing.Size(472, 26);
+            this.LblMLInstallationZIP.TabIndex = 21;
+            this.LblMLInstallationZIP.Text = "5. Installationsdateien herunterladen und in das gewählte Programmverzeichnis, z" +
     ".B.:  C:\\ML-SOFT\r\n    entpacken/extrahieren";
             // 
             // CmdMLInstallationZip
@@ -265,13 +265,13 @@ namespace ML_INSTALL
             this.Controls.Add(this.TxtProgPath);
             this.Controls.Add(this.LblUeberschrift);
             this.Controls.Add(this.LblEinleitungstext);
-            this.Controls.Add(this.Lblnstallationsreihenfolge);
+            this.Controls.Add(this.LblInstallationsreihenfolge);
             this.Controls.Add(this.LblFrameWork);
             this.Controls.Add(this.LblWindowsInstaller);
             this.Controls.Add(this.LblMSSQLServer);
             this.Controls.Add(this.LblMLInstallerMSI);
             this.Controls.Add(this.CmdInstallerMSI);
-            this.Controls.Add(this.LbLMLInstallationZIP);
+            this.Controls.Add(this.LblMLInstallationZIP);
             this.Controls.Add(this.CmdMLInstallationZip);
             this.Controls.Add(this.LblDatabaseSetup);
             this.Controls.Add(this.CmdDatabaseSetupEXE);
@@ -295,13 +295,13 @@ namespace ML_INSTALL
 
         private System.Windows.Forms.Label LblUeberschrift;
         private System.Windows.Forms.Label LblEinleitungstext;
-        private System.Windows.Forms.Label Lblnstallationsreihenfolge;
+        private System.Windows.Forms.Label LblInstallationsreihenfolge;
         private System.Windows.Forms.Label LblFrameWork;
         private System.Windows.Forms.Label LblWindowsInstaller;
         private System.Windows.Forms.Label LblMSSQLServer;
         private System.Windows.Forms.Label LblMLInstallerMSI;
         private System.Windows.Forms.Button CmdInstallerMSI;
-        private System.Windows.Forms.Label LbLMLInstallationZIP;
+        private System.Windows.Forms.Label LblMLInstallationZIP;
         private System.Windows.Forms.Button CmdMLInstallationZip;
         private System.Windows.Forms.Label LblDatabaseSetup;
         private System.Windows.Forms.Button CmdDatabaseSetupEXE;
